@@ -32,19 +32,19 @@ namespace StereoBrain
 
 
         //Config Files
-        public const string PATH_CONFIG = @"StereoBrainFiles\configFiles\";
+        public const string PATH_CONFIG = @"StereoBrainFiles/configFiles/";
         public const string PATH_CONFIG_FILENAME = "SensorTypesAndPresets.csv";
 
         //Help Files
-        public const string PATH_HELP = @"StereoBrainFiles\help\";
+        public const string PATH_HELP = @"StereoBrainFiles/help/";
         public const string PATH_HELP_FILENAME = "StereoBrainMain.html";
 
         //Images Path
-        public const string PATH_IMAGS = @"StereoBrainFiles\images\";
+        public const string PATH_IMAGS = @"StereoBrainFiles/images/";
         public const string PATH_IMAGS_SPLASHBACK = "splashScreen.jpg";        
 
         //Debug
-        public const string PATH_DEBUG = @"StereoBrainFiles\debugLogs\";
+        public const string PATH_DEBUG = @"StereoBrainFiles/debugLogs/";
         public const string PATH_DEBUG_FILENAME = "debug.log";
         public const int DEBUG_MAX_FILES = 2;
 

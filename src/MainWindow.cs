@@ -26,6 +26,16 @@ namespace StereoBrain
         decimal trackBarProportion = 1;
         int xMargin = 25;
         int yMargin = 25;
+        public Scenario scenario;
+        HelpWindow help;
+        public Debug debugLog;
+        WelcomeWindow welcome;
+        DialogResult registrationWindowResult;
+        public bool registered;
+        public int daysLeft;
+        view3D view3D;
+        public bool view3DOpen;
+        public int window3D_width, window3D_height, window3D_locationX, window3D_locationY;
         
         public MainWindow()
         {
@@ -127,6 +137,7 @@ namespace StereoBrain
                 //camera sensor data
                 if (lTypes.Count > 0)
                 {
+                    comboBoxCameraSensorType.Items.Clear();
                     comboBoxCameraSensorType.Items.AddRange(lTypes.ToArray());
                     if (comboBoxCameraSensorType.Items.Contains(scenario.camera.cameraName))
                     {
@@ -136,8 +147,10 @@ namespace StereoBrain
                     {
                         // Used when the stored camera name matches no preset. Its stored
                         // dimensions are entered by hand and the combo shows "[User]".
+                        // The width's handler stores the box's old height, so the height is kept first.
+                        double sensorHeight = scenario.camera.sensorHeight;
                         numSensorWidth.Value = (decimal)scenario.camera.sensorWidth;
-                        numSensorHeight.Value = (decimal)scenario.camera.sensorHeight;
+                        numSensorHeight.Value = (decimal)sensorHeight;
                         //set "User" options
                         comboBoxCameraSensorType.SelectedIndex = 0;
                     }
@@ -145,6 +158,7 @@ namespace StereoBrain
                 //viewing screen data
                 if (lScreens.Count > 0)
                 {
+                    comboBoxScreens.Items.Clear();
                     comboBoxScreens.Items.AddRange(lScreens.ToArray());
                     if (comboBoxScreens.Items.Contains(scenario.screening.screenName))
                     {
@@ -168,6 +182,7 @@ namespace StereoBrain
                 //minInteraxial
                 if (lIAName.Count > 0)
                 {
+                    comboBoxIAPresets.Items.Clear();
                     comboBoxIAPresets.Items.AddRange(lIAName.ToArray());
                     if (comboBoxIAPresets.Items.Contains(scenario.interaxial.minInteraxialPreset))
                     {
@@ -180,22 +195,27 @@ namespace StereoBrain
                     }
                 }
                 //parallax criteria menu
+                string iaUnits = scenario.parallax.iaUnits;
                 comboBoxUnits_desIA.SelectedItem = "mm";
                 numDesiredInteraxial.Value = (decimal)scenario.parallax.desiredInteraxialDist;
-                comboBoxUnits_desIA.SelectedItem = scenario.parallax.iaUnits;
+                comboBoxUnits_desIA.SelectedItem = iaUnits;
                 numMaxPosParallax_Warning.Value = (decimal)scenario.parallax.maxPosParallaxAllowed;
                 numMaxNegParallax_Warning.Value = (decimal)scenario.parallax.maxNegParallaxAllowed;
                 //general parameters
+                // A new zero parallax caps the nearest box, whose handler then stores the capped value.
+                double distToNearestObject = scenario.general.distToNearestObject;
                 numFurthestObj_P.Value = (decimal)scenario.general.distToFurthestObject;
                 numZeroParallax_P.Value = (decimal)scenario.general.distZeroParallaxPoint;
-                numNearestObj_P.Value = (decimal)scenario.general.distToNearestObject;
+                numNearestObj_P.Value = (decimal)distToNearestObject;
                 numMaxDistance_P.Value = (decimal)scenario.general.maxDistance;
                 //checkboxes
                 checkBoxZeroToInf.Checked = scenario.parallax.zeroParallaxSetToInf;
                 checkBoxInf_IA.Checked = scenario.general.farSetToInf;
                 checkBoxMinInteraxial.Checked = scenario.interaxial.setMinInteraxialDistance;
+                // The warning boxes share a handler that stores both of them.
+                bool setMaxPosParallax = scenario.parallax.setMaxPosParallax;
                 checkBoxWarnMaxNegParallax.Checked = scenario.parallax.setMaxNegParallax;
-                checkBoxWarnMaxPosParallax.Checked = scenario.parallax.setMaxPosParallax;
+                checkBoxWarnMaxPosParallax.Checked = setMaxPosParallax;
             }
             catch (Exception ex)
             {

@@ -216,7 +216,7 @@ namespace StereoBrain
                     linkLabel3DRigs.LinkVisited = true;
                     // Starting a URL opens the default browser; any failure is shown and logged
                     // rather than raised.
-                    System.Diagnostics.Process.Start("http://www.selvirix.example/selvirix/products.php?CatID_=9");
+                    System.Diagnostics.Process.Start(ForDesktop(new System.Diagnostics.ProcessStartInfo("http://www.selvirix.example/selvirix/products.php?CatID_=9")));
                 }
                 catch (Exception ex) {
                     MessageBox.Show("Unable to open link that was clicked.");
@@ -229,7 +229,7 @@ namespace StereoBrain
                 try
                 {
                     linkLabelDisplays.LinkVisited = true;
-                    System.Diagnostics.Process.Start("http://www.selvirix.example/selvirix/products.php?CatID_=5");
+                    System.Diagnostics.Process.Start(ForDesktop(new System.Diagnostics.ProcessStartInfo("http://www.selvirix.example/selvirix/products.php?CatID_=5")));
                 }
                 catch (Exception ex) {
                     MessageBox.Show("Unable to open link that was clicked.");
@@ -242,7 +242,7 @@ namespace StereoBrain
                 try
                 {
                     linkLabelSupport.LinkVisited = true;
-                    System.Diagnostics.Process.Start("mailto:support@selvirix.example");
+                    System.Diagnostics.Process.Start(ForDesktop(new System.Diagnostics.ProcessStartInfo("mailto:support@selvirix.example")));
                 }
                 catch (Exception ex) {
                     MessageBox.Show("Support at: support@selvirix.example");
@@ -255,10 +255,11 @@ namespace StereoBrain
                 // Relative paths resolve against the current working directory, not the
                 // executable's folder. Starting a file path opens it with the application
                 // associated with its type.
-                if (Directory.Exists("StereoBrainFiles\\help\\") && System.IO.File.Exists("StereoBrainFiles\\help\\StereoBrainMain.html"))
+                if (Directory.Exists("StereoBrainFiles/help/") && System.IO.File.Exists("StereoBrainFiles/help/StereoBrainMain.html"))
                 {
                     System.Diagnostics.Process htmlHelp = new System.Diagnostics.Process();
-                    htmlHelp.StartInfo.FileName = "StereoBrainFiles\\help\\StereoBrainMain.html";
+                    htmlHelp.StartInfo.FileName = "StereoBrainFiles/help/StereoBrainMain.html";
+                    ForDesktop(htmlHelp.StartInfo);
                     htmlHelp.Start();
                 }
                 else
@@ -266,6 +267,20 @@ namespace StereoBrain
                     MessageBox.Show("The html help cannot be found");
                     debugLog.WriteInDebugLog("MainWindows::openHTMLHelpToolStripMenuItem_Click. The html help cannot be found.");
                 }
+            }
+
+            /// <summary>
+            /// Mono on Linux does not hand a document or an address to the desktop, so there
+            /// xdg-open is started with it.
+            /// </summary>
+            private static System.Diagnostics.ProcessStartInfo ForDesktop(System.Diagnostics.ProcessStartInfo startInfo)
+            {
+                if (Environment.OSVersion.Platform == PlatformID.Unix)
+                {
+                    startInfo.Arguments = "\"" + startInfo.FileName + "\"";
+                    startInfo.FileName = "xdg-open";
+                }
+                return startInfo;
             }
 
             private void aboutToolStripMenuItem_Click(object sender, EventArgs e)
@@ -284,10 +299,11 @@ namespace StereoBrain
 
             private void editPresetsToolStripMenuItem_Click(object sender, EventArgs e)
             {
-                if (Directory.Exists("StereoBrainFiles\\configFiles\\") && System.IO.File.Exists("StereoBrainFiles\\configFiles\\SensorTypesAndPresets.csv"))
+                if (Directory.Exists("StereoBrainFiles/configFiles/") && System.IO.File.Exists("StereoBrainFiles/configFiles/SensorTypesAndPresets.csv"))
                 {
                     System.Diagnostics.Process configPresetsFile = new System.Diagnostics.Process();
-                    configPresetsFile.StartInfo.FileName = "StereoBrainFiles\\configFiles\\SensorTypesAndPresets.csv";
+                    configPresetsFile.StartInfo.FileName = "StereoBrainFiles/configFiles/SensorTypesAndPresets.csv";
+                    ForDesktop(configPresetsFile.StartInfo);
                     configPresetsFile.Start();
                 }
                 else
@@ -672,13 +688,13 @@ namespace StereoBrain
             {
                 try
                 {
-                    if (!Directory.Exists("StereoBrainFiles\\debugLogs\\"))
+                    if (!Directory.Exists("StereoBrainFiles/debugLogs/"))
                     {
-                        Directory.CreateDirectory("StereoBrainFiles\\debugLogs\\");
+                        Directory.CreateDirectory("StereoBrainFiles/debugLogs/");
                     }
                     // StreamWriter with a path overwrites a file of the same name. Lines are
                     // buffered and reach disk only when the buffer fills or CloseStream flushes.
-                    debugFile = new StreamWriter("StereoBrainFiles\\debugLogs\\" + DateTime.Now.ToString("yyMMdd_hhmm") + "debug.log");
+                    debugFile = new StreamWriter("StereoBrainFiles/debugLogs/" + DateTime.Now.ToString("yyMMdd_HHmm") + "debug.log");
                     debugFile.WriteLine(DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss") + "- Debug Log Open -");
                 }
                 catch (Exception ex) { 
@@ -693,7 +709,9 @@ namespace StereoBrain
             {
                 try
                 {
-                    string[] files = System.IO.Directory.GetFiles("StereoBrainFiles\\debugLogs\\");
+                    string[] files = System.IO.Directory.GetFiles("StereoBrainFiles/debugLogs/");
+                    // Oldest first, by the date and time in the names, as Windows lists them.
+                    Array.Sort(files);
                     // Keeps the last two entries GetFiles returns, which include the log just
                     // opened; e.g. five files means the first three are deleted. An exception on
                     // any file, such as the open log, stops the loop and leaves the rest.
