@@ -73,8 +73,11 @@ namespace StereoBrain
             {
                 if (window != 0)
                 {
-                    Glut.glutDestroyWindow(window);
+                    // Cleared first: freeglut calls the close callback for this window too, and
+                    // the main window, which is closing, needs no word of it.
+                    int closing = window;
                     window = 0;
+                    Glut.glutDestroyWindow(closing);
                 }
             });
         }
@@ -85,6 +88,7 @@ namespace StereoBrain
         /// </summary>
         private void WindowClosed()
         {
+            if (window == 0) return;
             int width = Glut.glutGet(Glut.GLUT_WINDOW_WIDTH), height = Glut.glutGet(Glut.GLUT_WINDOW_HEIGHT);
             int x = Glut.glutGet(Glut.GLUT_WINDOW_X), y = Glut.glutGet(Glut.GLUT_WINDOW_Y);
             window = 0;
