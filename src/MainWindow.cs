@@ -314,6 +314,7 @@ namespace StereoBrain
             // Any manual edit of width or height switches the preset combo to "[User]". Index 0
             // does nothing in the combo handler, so this cannot loop.
             comboBoxCameraSensorType.SelectedIndex = 0;
+            scenario.camera.cameraName = ""; //no preset, so LoadData enters the typed size
             CalculateAll();
         }
 
@@ -322,6 +323,7 @@ namespace StereoBrain
             scenario.screening.screenWidth = (double)numScreenWidth.Value;
             // Same rule for the screen: a typed width deselects the preset.
             comboBoxScreens.SelectedIndex = 0;
+            scenario.screening.screenName = "";
             numViewerDistanceMetrs.ValueChanged -= new System.EventHandler(this.numViewerDistanceMetrs_ValueChanged);
             numViewerDistanceMetrs.Minimum = numViewerDistanceMult.Minimum * numScreenWidth.Value;
             numViewerDistanceMetrs.Maximum = numViewerDistanceMult.Maximum * numScreenWidth.Value;
@@ -403,6 +405,7 @@ namespace StereoBrain
             scenario.interaxial.minInteraxialDistanceAllowed = (double)numMinInteraxial.Value;
             // A typed minimum deselects the interaxial preset and marks it "[User]".
             comboBoxIAPresets.SelectedIndex = 0;
+            scenario.interaxial.minInteraxialPreset = "";
             ShowOrHideInteraxialWarning();
         }
 
