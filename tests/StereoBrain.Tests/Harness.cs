@@ -48,12 +48,13 @@ namespace StereoBrain.Tests
 
         public void Run(Action<MainWindow> steps)
         {
-            Exception failure = null;
-            Main.Invoke(new MethodInvoker(delegate
+            Exception failure = new TimeoutException("The program did not run the steps: it hangs or has ended.");
+            IAsyncResult done = Main.BeginInvoke(new MethodInvoker(delegate
             {
-                try { steps(Main); }
+                try { steps(Main); failure = null; }
                 catch (Exception ex) { failure = ex; }
             }));
+            done.AsyncWaitHandle.WaitOne(60000);
             failure = failure ?? Ui.AnswerFailure;
             Ui.AnswerFailure = null;
             if (failure != null) throw new Exception("On the UI thread: " + failure.Message, failure);
@@ -91,6 +92,7 @@ namespace StereoBrain.Tests
     {
         public ProgramRun Program;
         public string WelcomeText;
+        public bool SplashShownAtWelcome;
         public string StartTitle;
         public Dictionary<string, string> StartTexts;
         private Dictionary<string, object> savedKey;
@@ -102,6 +104,7 @@ namespace StereoBrain.Tests
             Program = new ProgramRun(welcome =>
             {
                 WelcomeText = Text(welcome);
+                SplashShownAtWelcome = Application.OpenForms.OfType<SplashScreen>().Any(splash => splash.Visible);
                 Click(welcome, "Continue");
             });
             Run(main =>

@@ -39,7 +39,7 @@ namespace StereoBrain.Tests
         }
 
         [Fact]
-        public void AnEmptyOrWrongLicenseIsRefusedAndCancelKeepsTheTrial()
+        public void AnEmptyOrWrongLicenseIsRefusedAndClosingTheWindowKeepsTheTrial()
         {
             List<string> messages = new List<string>();
             bool openAfterRefusal = false;
@@ -54,7 +54,7 @@ namespace StereoBrain.Tests
                     Ui.AnswerMessage(messages);
                     Ui.Click(license, "OK");
                     openAfterRefusal = license.Visible;
-                    Ui.Click(license, "Cancel");
+                    license.Close();
                 });
                 Ui.ClickMenu(main, "buyLicenseToolStripMenuItem");
                 Assert.Equal(ui.StartTitle, main.Text);
@@ -81,7 +81,7 @@ namespace StereoBrain.Tests
                         Ui.Answer<LicenseWindow>(license =>
                         {
                             licenseShown = true;
-                            license.Close();
+                            Ui.Click(license, "Cancel");
                         });
                         Ui.Click(shown, "Buy Or Enter License");
                         welcomeOpenAfterCancel = shown.Visible;

@@ -62,6 +62,7 @@ namespace StereoBrain.Tests
                     Ui.AnswerFileDialog(fileName, "Open");
                     Ui.ClickMenu(main, "openScenarioToolStripMenuItem");
                     foreach (string input in inputs) Assert.Equal(input + ": " + saved[input], input + ": " + Ui.Find<Control>(main, input).Text);
+                    Assert.Equal(6, Ui.Find<ComboBox>(main, "comboBoxCameraSensorType").Items.Count);
                     ui.Reset(main);
                 });
                 Assert.Equal("[User]", saved["comboBoxCameraSensorType"]);

@@ -18,6 +18,7 @@ namespace StereoBrain.Tests
         [Fact]
         public void FirstRunStartsTheTrialAndContinueOpensTheMainWindowWithEveryResult()
         {
+            Assert.False(ui.SplashShownAtWelcome);
             Assert.Contains("Your trial version expires in 15 days.", ui.WelcomeText);
             long installDate = long.Parse(TrialKey.Read()[Calculations.REG_INIT_DATE].ToString());
             Assert.Equal(DateTime.Now.Date, DateTime.FromBinary(installDate));
