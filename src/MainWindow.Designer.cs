@@ -1122,12 +1122,12 @@ namespace StereoBrain
             this.pictureBox2DDiagram.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.pictureBox2DDiagram.Location = new System.Drawing.Point(692, 336);
             this.pictureBox2DDiagram.Name = "pictureBox2DDiagram";
-            this.pictureBox2DDiagram.Size = new System.Drawing.Size(296, 300);
+            this.pictureBox2DDiagram.Size = new System.Drawing.Size(296, 312);
             this.pictureBox2DDiagram.TabStop = false;
             this.pictureBox2DDiagram.Paint += new System.Windows.Forms.PaintEventHandler(this.pictureBoxObjectsDiagram_Paint);
             this.pictureBox2DDiagram.Resize += new System.EventHandler(this.pictureBoxDiagram_Resize);
             // button3DDiagram
-            this.button3DDiagram.Location = new System.Drawing.Point(692, 642);
+            this.button3DDiagram.Location = new System.Drawing.Point(692, 654);
             this.button3DDiagram.Name = "button3DDiagram";
             this.button3DDiagram.Size = new System.Drawing.Size(296, 24);
             this.button3DDiagram.Text = "3D diagram";

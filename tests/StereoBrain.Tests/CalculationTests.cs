@@ -195,6 +195,31 @@ namespace StereoBrain.Tests
             });
         }
 
+        [Fact]
+        public void TheInteraxialValueUnderTheCamerasShowsWhole()
+        {
+            ui.Run(main =>
+            {
+                ui.Reset(main);
+                foreach (int tab in new int[] { 0, 1 })
+                {
+                    Ui.Find<TabControl>(main, "tabControlCalculate").SelectedIndex = tab;
+                    Bitmap diagram = Draw(main, "pictureBox2DDiagram");
+                    Color paper = diagram.GetPixel(diagram.Width / 2, diagram.Height - 3);
+                    int lowestInk = 0;
+                    for (int y = 2; y < diagram.Height - 2; y++)
+                    {
+                        for (int x = 2; x < diagram.Width - 2; x++)
+                        {
+                            if (diagram.GetPixel(x, y) != paper) lowestInk = y;
+                        }
+                    }
+                    Assert.True(lowestInk < diagram.Height - 4, "the value ends at row " + lowestInk + " of " + diagram.Height + " on tab " + tab);
+                }
+                ui.Reset(main);
+            });
+        }
+
         private static Bitmap Draw(MainWindow main, string pictureBox)
         {
             PictureBox box = Ui.Find<PictureBox>(main, pictureBox);
