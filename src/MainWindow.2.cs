@@ -186,9 +186,7 @@ namespace StereoBrain
 		
 		private void helpClickedFocalLength(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
 		{
-			// This uses the tab control's X but the FOV group's Y to get the link's position on
-			// the form.
-			help.Location = new Point(((System.Windows.Forms.LinkLabel)sender).Location.X+tabControlCalculate.Location.X, ((System.Windows.Forms.LinkLabel)sender).Location.Y+groupBoxFOV.Location.Y);
+			help.Location = new Point(((System.Windows.Forms.LinkLabel)sender).Location.X+groupBoxFOV.Location.X, ((System.Windows.Forms.LinkLabel)sender).Location.Y+groupBoxFOV.Location.Y);
 			help.ChangeText((System.Windows.Forms.LinkLabel)sender);
 			help.ShowDialog();
 		}

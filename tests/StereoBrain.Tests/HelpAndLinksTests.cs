@@ -35,7 +35,7 @@ namespace StereoBrain.Tests
                         help.Close();
                     });
                     Ui.ClickLink(linkLabel);
-                    if (link == "linkLabelHelpCamera")
+                    if (link == "linkLabelHelpCamera" || link == "linkLabelHelpFocalLength" || link == "linkLabelHelpScreening")
                     {
                         Assert.Equal(main.PointToScreen(new Point(linkLabel.Left + linkLabel.Parent.Left, linkLabel.Top + linkLabel.Parent.Top)), place);
                     }
