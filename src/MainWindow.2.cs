@@ -250,8 +250,8 @@ namespace StereoBrain
 			// Setting a Value above a track bar's Maximum throws.
 			trackBarZeroParallax_IA.Value = (int) (numZeroParallax_IA.Value/trackBarProportion);
 			trackBarFurthestObj_IA.Value = (int) (numFurthestObj_IA.Value/trackBarProportion);
-			// The nearest object is never clamped here. Its track bar value can go past the new
-			// Maximum if that distance is larger than the maximum distance.
+			// The nearest object needs no clamp here: its box's Maximum is the zero parallax,
+			// clamped above, and lowering that Maximum lowers the nearest value with it.
 			trackBarNearestObj_IA.Value = (int) (numNearestObj_IA.Value/trackBarProportion);
 			
 			trackBarZeroParallax_P.Value = (int) (numZeroParallax_IA.Value/trackBarProportion);

@@ -63,6 +63,7 @@ namespace StereoBrain
                     // The eye image is 20 px wide, so -10 centres it on each sight line.
                     e.Graphics.DrawImage(eye, sensorWidthToDrawScreen - pxHalfInterocular - 10, pxViewerDistance + yMargin, 20, 20);
                     e.Graphics.DrawImage(eye, sensorWidthToDrawScreen + pxHalfInterocular - 10, pxViewerDistance + yMargin, 20, 20);
+                    eye.Dispose();
 
                     // Arrow display betweeen viewer and screen:                    
                     e.Graphics.DrawLine(new Pen(Color.Black), sensorWidthToDrawScreen - pxScreenWidthAtScreenPlane / 2, yMargin, sensorWidthToDrawScreen - pxScreenWidthAtScreenPlane / 2, yMargin + pxViewerDistance);
@@ -167,6 +168,7 @@ namespace StereoBrain
                 // bar; offset shifts the whole rig sideways.
                 e.Graphics.DrawImage(cam, sensorWidthToDrawScreen - camerasInteraxialInPx / 2-7+offset, yDistance + yMargin - 4, 14, 24);
                 e.Graphics.DrawImage(cam, sensorWidthToDrawScreen + camerasInteraxialInPx / 2-7+offset, yDistance + yMargin - 4, 14, 24);
+                cam.Dispose();
                 e.Graphics.DrawLine(new Pen(Color.Black), sensorWidthToDrawScreen - camerasInteraxialInPx / 2+offset, yMargin + yDistance, sensorWidthToDrawScreen + camerasInteraxialInPx / 2+offset, yMargin + yDistance);
 
                     string interaxialInMM;
@@ -410,11 +412,12 @@ namespace StereoBrain
                 {
                     // Kill 3dview
                     System.Diagnostics.Process[] aProcesses = System.Diagnostics.Process.GetProcesses();
-                    // Every process whose name contains "StereoBrain" is killed, whichever it is;
-                    // any exception from listing or killing is swallowed so closing goes on.
+                    // Every other process whose name contains "StereoBrain" is killed; this one and
+                    // other copies of the program share its name and are left to end on their own.
+                    // Any exception from listing or killing is swallowed so closing goes on.
                     foreach (System.Diagnostics.Process p in aProcesses)
                     {
-                        if (p.ProcessName.Contains("StereoBrain"))
+                        if (p.ProcessName.Contains("StereoBrain") && p.ProcessName != System.Diagnostics.Process.GetCurrentProcess().ProcessName)
                         {
                             p.Kill();
                         }
