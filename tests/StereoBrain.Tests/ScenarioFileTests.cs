@@ -51,6 +51,7 @@ namespace StereoBrain.Tests
                     Ui.AnswerFileDialog(fileName, "Save");
                     Ui.ClickMenu(main, "saveCurrentScenarioToolStripMenuItem");
                     // Changed again, so that opening the file must change every input back.
+                    Set(main, "numSensorWidth", 25);
                     Set(main, "numSensorHeight", 15);
                     Ui.Find<ComboBox>(main, "comboBoxScreens").SelectedItem = "Cinema 10m";
                     Set(main, "numFocalLength", 35);
