@@ -121,14 +121,14 @@ namespace StereoBrain
         /// <param name="zeroParallaxPoint">Distance to the zero parallax point</param>
         /// <param name="FOVHoriz">The Horizontal Field of View of the Camera</param>
         /// <returns>The calculated interaxial distance in mm, or -1 if the furthest object is not behind the zero parallax point</returns>
-        public static double CalculateInteraxialDistance2(double posParallaxPercent, double distanceToFurthestObj, double zeroParallaxPoint, double FOVHoriz)
+        public static double CalculateInteraxialDistance(double posParallaxPercent, double distanceToFurthestObj, double zeroParallaxPoint, double FOVHoriz)
         {
             if (distanceToFurthestObj - zeroParallaxPoint > 0)
             {
                 double farObjmm = distanceToFurthestObj * 1000;
-                double zeroIMAXmm = zeroParallaxPoint * 1000;
+                double zeroParallaxmm = zeroParallaxPoint * 1000;
 
-                return posParallaxPercent / 100 * (farObjmm * zeroIMAXmm * 2 * Math.Tan((FOVHoriz / 2) * Math.PI / 180) / (farObjmm - zeroIMAXmm));              
+                return posParallaxPercent / 100 * (farObjmm * zeroParallaxmm * 2 * Math.Tan((FOVHoriz / 2) * Math.PI / 180) / (farObjmm - zeroParallaxmm));              
             }
             
             return -1;   

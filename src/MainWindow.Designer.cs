@@ -627,7 +627,7 @@ namespace StereoBrain
             this.tabControlCalculate.Name = "tabControlCalculate";
             this.tabControlCalculate.SelectedIndex = 0;
             this.tabControlCalculate.Size = new System.Drawing.Size(330, 658);
-            this.tabControlCalculate.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
+            this.tabControlCalculate.SelectedIndexChanged += new System.EventHandler(this.tabControlCalculate_SelectedIndexChanged);
             // tabInteraxial
             this.tabInteraxial.Controls.Add(this.labelDesiredPositiveParallax);
             this.tabInteraxial.Controls.Add(this.numDesiredPositiveParallax);
@@ -703,7 +703,7 @@ namespace StereoBrain
             this.trackBarZeroParallax_IA.Size = new System.Drawing.Size(306, 45);
             this.trackBarZeroParallax_IA.TickFrequency = 10;
             this.trackBarZeroParallax_IA.Value = 5;
-            this.trackBarZeroParallax_IA.Scroll += new System.EventHandler(this.trackBarZeroParallax_IA_RightToLeftLayoutChanged);
+            this.trackBarZeroParallax_IA.Scroll += new System.EventHandler(this.trackBarZeroParallax_IA_Scroll);
             // labelFurthestObj_IA
             this.labelFurthestObj_IA.AutoSize = true;
             this.labelFurthestObj_IA.Location = new System.Drawing.Point(8, 112);

@@ -269,7 +269,7 @@ namespace StereoBrain
 			numMaxDistance_IA.Value = numMaxDistance_P.Value;
 		}
 		
-		private void tabControl1_SelectedIndexChanged(object sender, System.EventArgs e)
+		private void tabControlCalculate_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
 			// we should reset here, as something might've changed while the user
 			// was busy in the other tab.

@@ -444,7 +444,7 @@ namespace StereoBrain
             CheckFurthestObj();
             CheckZeroParallax();
             CheckNearesObj();
-            scenario.interaxial.calcInteraxialDistance = Calculations.CalculateInteraxialDistance2(scenario.interaxial.desiredPosParallaxPercent, scenario.general.distToFurthestObjectEffective, scenario.general.distZeroParallaxPointEffective, scenario.focalLength.FOVhorizontal);
+            scenario.interaxial.calcInteraxialDistance = Calculations.CalculateInteraxialDistance(scenario.interaxial.desiredPosParallaxPercent, scenario.general.distToFurthestObjectEffective, scenario.general.distZeroParallaxPointEffective, scenario.focalLength.FOVhorizontal);
             scenario.interaxial.calcFrameHeightAtConv = Calculations.CalculateFrameHeightAtDistance(scenario.focalLength.FOVvertical, scenario.general.distZeroParallaxPointEffective);
             
             double neg = Calculations.CalculateOnScreenParallax(scenario.interaxial.calcInteraxialDistance, scenario.general.distToNearestObjectEffective, scenario.general.distZeroParallaxPointEffective, scenario.focalLength.FOVhorizontal);
@@ -634,7 +634,7 @@ namespace StereoBrain
             parallaxParametersResults(this, EventArgs.Empty);
         }
 
-        private void trackBarZeroParallax_IA_RightToLeftLayoutChanged(object sender, EventArgs e)
+        private void trackBarZeroParallax_IA_Scroll(object sender, EventArgs e)
         {
             numZeroParallax_IA.Value = (decimal)trackBarZeroParallax_IA.Value * trackBarProportion;
         }
