@@ -328,7 +328,7 @@ namespace StereoBrain
 			{
 				int w = pictureBoxScreenDiagram.Size.Width / 2;
 				int xLayoutMove = - pictureBoxScreenDiagram.Size.Width / 5;
-				int diagramWidth = 0;
+				int camerasInteraxialInPx = 0;
 				// Zero-to-infinity diagram: zero parallax sits at infinity, so only the chosen
 				// object is drawn against the full depth.
 				if (tabControlCalculate.SelectedTab == tabParallax && checkBoxZeroToInf.Checked)
@@ -337,21 +337,21 @@ namespace StereoBrain
 					double distanceInMeters = (double) numMaxDistance_IA.Value;
 					double knownIAInMM = scenario.parallax.desiredInteraxialDist;
 					int refMeters = 2;
-					diagramWidth = Calculations.toDistanceInPixels (knownIAInMM / 1000, diagramHeight, distanceInMeters);
+					camerasInteraxialInPx = Calculations.toDistanceInPixels (knownIAInMM / 1000, diagramHeight, distanceInMeters);
 					// A negative pixel width is treated as zero.
-					if (diagramWidth < 0) 
+					if (camerasInteraxialInPx < 0) 
 					{
-						diagramWidth = 0;
+						camerasInteraxialInPx = 0;
 					} 
 					// Shrink the metres the diagram spans while the camera base would draw wider
 					// than the box. refMeters doubles each pass and is capped below 100, so the
 					// loop always ends. The last width is kept even if it still does not fit.
-					while (diagramWidth > pictureBoxScreenDiagram.Size.Width - (xMargin * 2) + (2 * xLayoutMove) && refMeters < 100)
+					while (camerasInteraxialInPx > pictureBoxScreenDiagram.Size.Width - (xMargin * 2) + (2 * xLayoutMove) && refMeters < 100)
 					{
 						// Inside this loop the width, not the height, is used as the pixel span.
 						diagramHeight = pictureBoxScreenDiagram.Size.Width;
 						distanceInMeters = (knownIAInMM/1000.0) * refMeters;
-						diagramWidth = Calculations.toDistanceInPixels (knownIAInMM/1000, diagramHeight, distanceInMeters);
+						camerasInteraxialInPx = Calculations.toDistanceInPixels (knownIAInMM/1000, diagramHeight, distanceInMeters);
 						refMeters *= 2;
 					}
 					// This is the full diagram depth in pixels. It is the baseline that all object
@@ -394,7 +394,7 @@ namespace StereoBrain
 					GetArrowTip(2*w - xMargin - (15*4), yMargin + screenDepth, myArrow.Down, ref arrowTip);
 					e.Graphics.FillPolygon(new SolidBrush(Color.Blue), arrowTip);
 					
-					DrawCameras(e, screenDepth, diagramWidth, knownIAInMM, xLayoutMove);
+					DrawCameras(e, screenDepth, camerasInteraxialInPx, knownIAInMM, xLayoutMove);
 				}
 				else 
 				{
@@ -420,16 +420,16 @@ namespace StereoBrain
 						knownIAInMM = scenario.parallax.desiredInteraxialDist;
 					}
 					int refMeters = 2;
-					diagramWidth = Calculations.toDistanceInPixels (knownIAInMM / 1000, diagramHeight, distanceInMeters);
-					if (diagramWidth < 0) 
+					camerasInteraxialInPx = Calculations.toDistanceInPixels (knownIAInMM / 1000, diagramHeight, distanceInMeters);
+					if (camerasInteraxialInPx < 0) 
 					{
-						diagramWidth = 0;
+						camerasInteraxialInPx = 0;
 					} 
-					while (diagramWidth > pictureBoxScreenDiagram.Size.Width - (xMargin * 2) + (2 * xLayoutMove) && refMeters < 100)
+					while (camerasInteraxialInPx > pictureBoxScreenDiagram.Size.Width - (xMargin * 2) + (2 * xLayoutMove) && refMeters < 100)
 					{
 						diagramHeight = pictureBoxScreenDiagram.Size.Width;
 						distanceInMeters = (knownIAInMM/1000.0) * refMeters;
-						diagramWidth = Calculations.toDistanceInPixels (knownIAInMM/1000, diagramHeight, distanceInMeters);
+						camerasInteraxialInPx = Calculations.toDistanceInPixels (knownIAInMM/1000, diagramHeight, distanceInMeters);
 						refMeters *= 2;
 					}
 					
@@ -476,24 +476,24 @@ namespace StereoBrain
 						}
 					}
 					
-					int screenChosenObj = Calculations.toDistanceInPixels( scenario.general.distZeroParallaxPointEffective, diagramHeight, distanceInMeters);
+					int screenZeroParallax = Calculations.toDistanceInPixels( scenario.general.distZeroParallaxPointEffective, diagramHeight, distanceInMeters);
 					// Everything below depends on a non-negative zero-parallax depth. If it is
 					// negative, nothing after this is drawn, including the cameras.
-					if (screenChosenObj >= 0)
+					if (screenZeroParallax >= 0)
 					{
-						Rectangle rect = new Rectangle(w - (4*2/2) + xLayoutMove ,yMargin + screenFurthestObj - screenChosenObj - (4*2/2), 4*2, 4*2);
+						Rectangle rect = new Rectangle(w - (4*2/2) + xLayoutMove ,yMargin + screenFurthestObj - screenZeroParallax - (4*2/2), 4*2, 4*2);
 						e.Graphics.FillEllipse(new SolidBrush(Color.Indigo), rect);
 						e.Graphics.DrawEllipse(new Pen(Color.Black), rect);
 						
-						int minYTextLimit = Math.Min( 200, screenFurthestObj - screenChosenObj);
+						int minYTextLimit = Math.Min( 200, screenFurthestObj - screenZeroParallax);
 						e.Graphics.DrawString("Zero Parallax at: ", new Font("Arial",8),
 						                      new SolidBrush(Color.Indigo), (2*w) - xMargin - (15*2), yMargin + minYTextLimit,
 						                      new StringFormat(StringFormatFlags.DirectionVertical));
 						e.Graphics.DrawString(scenario.general.distZeroParallaxPointEffective.ToString() + "m", new Font("Arial",8),
-						                      new SolidBrush(Color.Indigo), (2*w) - xMargin - (15*3), yMargin + screenFurthestObj - screenChosenObj,
+						                      new SolidBrush(Color.Indigo), (2*w) - xMargin - (15*3), yMargin + screenFurthestObj - screenZeroParallax,
 						                      new StringFormat(StringFormatFlags.DirectionVertical));
-						e.Graphics.DrawLine(new Pen(Color.Indigo), 2*w - xMargin - (15*2), yMargin + screenFurthestObj - screenChosenObj, 2*w - xMargin - (15*2), yMargin + screenFurthestObj);
-						GetArrowTip(2*w - xMargin - (15*2), yMargin + screenFurthestObj - screenChosenObj, myArrow.Up, ref arrowTip);
+						e.Graphics.DrawLine(new Pen(Color.Indigo), 2*w - xMargin - (15*2), yMargin + screenFurthestObj - screenZeroParallax, 2*w - xMargin - (15*2), yMargin + screenFurthestObj);
+						GetArrowTip(2*w - xMargin - (15*2), yMargin + screenFurthestObj - screenZeroParallax, myArrow.Up, ref arrowTip);
 						e.Graphics.FillPolygon(new SolidBrush(Color.Indigo), arrowTip);
 						GetArrowTip(2*w - xMargin - (15*2), yMargin + screenFurthestObj, myArrow.Down, ref arrowTip);
 						e.Graphics.FillPolygon(new SolidBrush(Color.Indigo), arrowTip);
@@ -516,7 +516,7 @@ namespace StereoBrain
 						GetArrowTip(2*w - xMargin - (15*4), yMargin + screenFurthestObj, myArrow.Down, ref arrowTip);
 						e.Graphics.FillPolygon(new SolidBrush(Color.Blue), arrowTip);
 						
-						DrawCameras(e, screenFurthestObj, diagramWidth , knownIAInMM, xLayoutMove);
+						DrawCameras(e, screenFurthestObj, camerasInteraxialInPx , knownIAInMM, xLayoutMove);
 					}
 				}
 			}

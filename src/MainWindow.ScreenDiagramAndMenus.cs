@@ -20,75 +20,75 @@ namespace StereoBrain
                 // The diagram is drawn only on these two tabs; any other tab leaves the box blank.
                 if (tabControlCalculate.SelectedTab == tabInteraxial || tabControlCalculate.SelectedTab == tabParallax)
                 {
-                    int sensorWidth;
-                    double screenWidth;
+                    int pxReference;
+                    double referenceInMeters;
 
-                    sensorWidth = pictureBoxScreenDiagram.Size.Width;
-                    screenWidth = scenario.screening.screenWidth;
-                    int pxViewerDistance = Calculations.toDistanceInPixels(scenario.screening.viewerDistanceInMeters, sensorWidth, screenWidth);
+                    pxReference = pictureBoxScreenDiagram.Size.Width;
+                    referenceInMeters = scenario.screening.screenWidth;
+                    int pxViewerDistance = Calculations.toDistanceInPixels(scenario.screening.viewerDistanceInMeters, pxReference, referenceInMeters);
 
                     // When the viewer distance would not fit between the margins, the reference
                     // pair for toDistanceInPixels changes from box width against screen width to
                     // box height against viewer distance. Every later conversion reuses
-                    // sensorWidth and screenWidth, so all elements share whichever scale is chosen
+                    // pxReference and referenceInMeters, so all elements share whichever scale is chosen
                     // here.
                     if (pxViewerDistance > pictureBoxScreenDiagram.Size.Height - yMargin * 2)
                     {
-                        sensorWidth = pictureBoxScreenDiagram.Size.Height;
-                        screenWidth = scenario.screening.viewerDistanceInMeters;
-                        pxViewerDistance = Calculations.toDistanceInPixels(scenario.screening.viewerDistanceInMeters, sensorWidth, screenWidth);
+                        pxReference = pictureBoxScreenDiagram.Size.Height;
+                        referenceInMeters = scenario.screening.viewerDistanceInMeters;
+                        pxViewerDistance = Calculations.toDistanceInPixels(scenario.screening.viewerDistanceInMeters, pxReference, referenceInMeters);
                     }
                     // Horizontal centre of the box. Symmetric elements are placed around it, and
                     // odd pixel widths lose a pixel to integer halving.
-                    int sensorWidthToDrawScreen = pictureBoxScreenDiagram.Size.Width / 2;
+                    int pxCenterX = pictureBoxScreenDiagram.Size.Width / 2;
                     // Computed after the possible rescale so the screen line uses the same scale
                     // as the viewer distance.
-                    int pxScreenWidthAtScreenPlane = Calculations.toDistanceInPixels(scenario.screening.screenWidth, sensorWidth, screenWidth);
+                    int pxScreenWidthAtScreenPlane = Calculations.toDistanceInPixels(scenario.screening.screenWidth, pxReference, referenceInMeters);
 
 
                     // Draw Screen:
-                    e.Graphics.DrawLine(new Pen(Color.Gray, 2), sensorWidthToDrawScreen - pxScreenWidthAtScreenPlane / 2,
+                    e.Graphics.DrawLine(new Pen(Color.Gray, 2), pxCenterX - pxScreenWidthAtScreenPlane / 2,
                                                      yMargin,
-                                                     sensorWidthToDrawScreen + pxScreenWidthAtScreenPlane / 2,
+                                                     pxCenterX + pxScreenWidthAtScreenPlane / 2,
                                                      yMargin);
                     e.Graphics.DrawString("Screen Width:\n" + scenario.screening.screenWidth.ToString("0.00")+"m", new System.Drawing.Font("Arial", 8), new SolidBrush(Color.Gray), xMargin, 0);
 
                     // Draw viewer eyes:
-                    int pxHalfInterocular = Calculations.toDistanceInPixels(scenario.screening.viewerInterocular / 2.0 / 1000.0, sensorWidth, screenWidth);
+                    int pxHalfInterocular = Calculations.toDistanceInPixels(scenario.screening.viewerInterocular / 2.0 / 1000.0, pxReference, referenceInMeters);
                     // pxHalfInterocular comes from halving and dividing by 1000, so 65 becomes
                     // 0.0325 before conversion; each eye sits that far either side of centre.
-                    e.Graphics.DrawLine(new Pen(Color.LightGray), sensorWidthToDrawScreen + pxHalfInterocular, yMargin, sensorWidthToDrawScreen + pxHalfInterocular, yMargin + pxViewerDistance);
-                    e.Graphics.DrawLine(new Pen(Color.LightGray), sensorWidthToDrawScreen - pxHalfInterocular, yMargin, sensorWidthToDrawScreen - pxHalfInterocular, yMargin + pxViewerDistance);
+                    e.Graphics.DrawLine(new Pen(Color.LightGray), pxCenterX + pxHalfInterocular, yMargin, pxCenterX + pxHalfInterocular, yMargin + pxViewerDistance);
+                    e.Graphics.DrawLine(new Pen(Color.LightGray), pxCenterX - pxHalfInterocular, yMargin, pxCenterX - pxHalfInterocular, yMargin + pxViewerDistance);
                     System.Drawing.Image eye = Properties.Resources.Eye;
                     // The eye image is 20 px wide, so -10 centres it on each sight line.
-                    e.Graphics.DrawImage(eye, sensorWidthToDrawScreen - pxHalfInterocular - 10, pxViewerDistance + yMargin, 20, 20);
-                    e.Graphics.DrawImage(eye, sensorWidthToDrawScreen + pxHalfInterocular - 10, pxViewerDistance + yMargin, 20, 20);
+                    e.Graphics.DrawImage(eye, pxCenterX - pxHalfInterocular - 10, pxViewerDistance + yMargin, 20, 20);
+                    e.Graphics.DrawImage(eye, pxCenterX + pxHalfInterocular - 10, pxViewerDistance + yMargin, 20, 20);
                     eye.Dispose();
 
                     // Arrow display betweeen viewer and screen:                    
-                    e.Graphics.DrawLine(new Pen(Color.Black), sensorWidthToDrawScreen - pxScreenWidthAtScreenPlane / 2, yMargin, sensorWidthToDrawScreen - pxScreenWidthAtScreenPlane / 2, yMargin + pxViewerDistance);
+                    e.Graphics.DrawLine(new Pen(Color.Black), pxCenterX - pxScreenWidthAtScreenPlane / 2, yMargin, pxCenterX - pxScreenWidthAtScreenPlane / 2, yMargin + pxViewerDistance);
                     // One array serves every arrow; GetArrowTip overwrites it before each
                     // FillPolygon.
                     System.Drawing.Point[] arrowPoints = new System.Drawing.Point[3];   
-                    GetArrowTip(sensorWidthToDrawScreen - pxScreenWidthAtScreenPlane / 2, yMargin + 2, myArrow.Up, ref arrowPoints);
+                    GetArrowTip(pxCenterX - pxScreenWidthAtScreenPlane / 2, yMargin + 2, myArrow.Up, ref arrowPoints);
                     e.Graphics.FillPolygon(new SolidBrush(Color.Black), arrowPoints);
-                    GetArrowTip(sensorWidthToDrawScreen - pxScreenWidthAtScreenPlane / 2, yMargin + pxViewerDistance, myArrow.Down, ref arrowPoints);
+                    GetArrowTip(pxCenterX - pxScreenWidthAtScreenPlane / 2, yMargin + pxViewerDistance, myArrow.Down, ref arrowPoints);
                     e.Graphics.FillPolygon(new SolidBrush(Color.Black), arrowPoints);   
-                    e.Graphics.DrawString("Viewer distance: " + scenario.screening.viewerDistanceInMeters.ToString("0.00") + "m", new System.Drawing.Font("Arial", 8), new SolidBrush(Color.Black), (sensorWidthToDrawScreen - pxScreenWidthAtScreenPlane / 2) - xMargin, yMargin + 5, new StringFormat(StringFormatFlags.DirectionVertical));                    
+                    e.Graphics.DrawString("Viewer distance: " + scenario.screening.viewerDistanceInMeters.ToString("0.00") + "m", new System.Drawing.Font("Arial", 8), new SolidBrush(Color.Black), (pxCenterX - pxScreenWidthAtScreenPlane / 2) - xMargin, yMargin + 5, new StringFormat(StringFormatFlags.DirectionVertical));                    
 
                     // Draw View FOV:
-                    e.Graphics.DrawLine(new Pen(Color.Gray), sensorWidthToDrawScreen - pxScreenWidthAtScreenPlane / 2, yMargin, sensorWidthToDrawScreen, yMargin + pxViewerDistance);
-                    e.Graphics.DrawLine(new Pen(Color.Gray), sensorWidthToDrawScreen + pxScreenWidthAtScreenPlane / 2, yMargin, sensorWidthToDrawScreen, yMargin + pxViewerDistance);
+                    e.Graphics.DrawLine(new Pen(Color.Gray), pxCenterX - pxScreenWidthAtScreenPlane / 2, yMargin, pxCenterX, yMargin + pxViewerDistance);
+                    e.Graphics.DrawLine(new Pen(Color.Gray), pxCenterX + pxScreenWidthAtScreenPlane / 2, yMargin, pxCenterX, yMargin + pxViewerDistance);
 
                     // Display viewer fov:
-                    Rectangle fovRect = new Rectangle(sensorWidthToDrawScreen - 20, yMargin + pxViewerDistance - 20, 40, 40);
+                    Rectangle fovRect = new Rectangle(pxCenterX - 20, yMargin + pxViewerDistance - 20, 40, 40);
                     // GDI+ angles run clockwise from the positive x axis and y grows downwards, so
                     // 270 points straight up at the screen. Starting half the FOV before it
                     // centres the arc, e.g. a 30° FOV sweeps from 255° to 285°.
                     float fovStartDegree = 270f - (float)scenario.screening.viewerFOV / 2f;
                     e.Graphics.DrawArc(new Pen(Color.Gray), fovRect, fovStartDegree, ((float)scenario.screening.viewerFOV));
                     e.Graphics.DrawString("Screen FOV:\n" + scenario.screening.viewerFOV.ToString("0.0") + "°",
-                        new System.Drawing.Font("Arial", 8), new SolidBrush(Color.Gray), sensorWidthToDrawScreen + pxHalfInterocular, pxViewerDistance);
+                        new System.Drawing.Font("Arial", 8), new SolidBrush(Color.Gray), pxCenterX + pxHalfInterocular, pxViewerDistance);
                  
             
                     double posParallax, negParallax, posParallaxInMeters, negParallaxInMeters, popOut;
@@ -120,41 +120,41 @@ namespace StereoBrain
                         if (tabControlCalculate.SelectedTab == tabInteraxial || (!checkBoxZeroToInf.Checked && tabControlCalculate.SelectedTab == tabParallax))
                         {
                             Pen myPen = new Pen(labelDivergent.ForeColor);
-                            int pxposParallax = Calculations.toDistanceInPixels(posParallaxInMeters, sensorWidth, screenWidth);
+                            int pxposParallax = Calculations.toDistanceInPixels(posParallaxInMeters, pxReference, referenceInMeters);
                             // The positive bar sits 2 px above the screen line and the negative
                             // bar 1 px below it, so both stay visible when drawn together.
-                            e.Graphics.DrawLine(myPen, sensorWidthToDrawScreen - pxposParallax / 2, yMargin - 2, sensorWidthToDrawScreen + pxposParallax / 2, yMargin - 2);   // Draw Parallax Distance
+                            e.Graphics.DrawLine(myPen, pxCenterX - pxposParallax / 2, yMargin - 2, pxCenterX + pxposParallax / 2, yMargin - 2);   // Draw Parallax Distance
                             // Uncrossed rays: each end of the positive bar joins the eye on the
                             // same side.
-                            e.Graphics.DrawLine(myPen, sensorWidthToDrawScreen - pxposParallax / 2, yMargin, sensorWidthToDrawScreen - pxHalfInterocular, yMargin + pxViewerDistance);    // Left Eye                        
-                            e.Graphics.DrawLine(myPen, sensorWidthToDrawScreen + pxposParallax / 2, yMargin, sensorWidthToDrawScreen + pxHalfInterocular, yMargin + pxViewerDistance);   // Right Eye                        
-                            e.Graphics.DrawString("Pos Parallax:\n" + posParallax.ToString("0.0") + "%", new System.Drawing.Font("Arial", 8), myPen.Brush, sensorWidthToDrawScreen + pxposParallax / 2, 0);
+                            e.Graphics.DrawLine(myPen, pxCenterX - pxposParallax / 2, yMargin, pxCenterX - pxHalfInterocular, yMargin + pxViewerDistance);    // Left Eye                        
+                            e.Graphics.DrawLine(myPen, pxCenterX + pxposParallax / 2, yMargin, pxCenterX + pxHalfInterocular, yMargin + pxViewerDistance);   // Right Eye                        
+                            e.Graphics.DrawString("Pos Parallax:\n" + posParallax.ToString("0.0") + "%", new System.Drawing.Font("Arial", 8), myPen.Brush, pxCenterX + pxposParallax / 2, 0);
                         }
                     }
 
                     // NEGATIVE PARALLAX IF DESIRED
                     if (negParallax > 0)
                     {
-                        int pxnegParallax = Calculations.toDistanceInPixels(negParallaxInMeters, sensorWidth, screenWidth);
-                        e.Graphics.DrawLine(new Pen(Color.Blue), sensorWidthToDrawScreen - pxnegParallax / 2, yMargin + 1, sensorWidthToDrawScreen + pxnegParallax / 2, yMargin + 1);   // Draw Parallax Distance
+                        int pxnegParallax = Calculations.toDistanceInPixels(negParallaxInMeters, pxReference, referenceInMeters);
+                        e.Graphics.DrawLine(new Pen(Color.Blue), pxCenterX - pxnegParallax / 2, yMargin + 1, pxCenterX + pxnegParallax / 2, yMargin + 1);   // Draw Parallax Distance
                         // Crossed rays: each end of the negative bar joins the opposite eye,
                         // placing the point in front of the screen.
-                        e.Graphics.DrawLine(new Pen(Color.Blue), sensorWidthToDrawScreen - pxnegParallax / 2, yMargin + 1, sensorWidthToDrawScreen + pxHalfInterocular, yMargin + pxViewerDistance);    // Right Eye                        
-                        e.Graphics.DrawLine(new Pen(Color.Blue), sensorWidthToDrawScreen + pxnegParallax / 2, yMargin + 1, sensorWidthToDrawScreen - pxHalfInterocular, yMargin + pxViewerDistance);   // Left Eye
+                        e.Graphics.DrawLine(new Pen(Color.Blue), pxCenterX - pxnegParallax / 2, yMargin + 1, pxCenterX + pxHalfInterocular, yMargin + pxViewerDistance);    // Right Eye                        
+                        e.Graphics.DrawLine(new Pen(Color.Blue), pxCenterX + pxnegParallax / 2, yMargin + 1, pxCenterX - pxHalfInterocular, yMargin + pxViewerDistance);   // Left Eye
                         e.Graphics.DrawString("Neg Parallax:\n" + negParallax.ToString("0.0") + "%",
-                            new System.Drawing.Font("Arial", 8), new SolidBrush(Color.Blue), sensorWidthToDrawScreen + pxnegParallax / 2, yMargin + 2);
+                            new System.Drawing.Font("Arial", 8), new SolidBrush(Color.Blue), pxCenterX + pxnegParallax / 2, yMargin + 2);
 
                         // Zero pop-out still draws a zero-length arrow; only negative values are
                         // skipped. The arrow sits 10 px inside the right end of the screen line.
                         if (popOut >= 0)
                         {
-                            int pxpopout = Calculations.toDistanceInPixels(popOut, sensorWidth, screenWidth);
-                            e.Graphics.DrawLine(new Pen(Color.Blue), sensorWidthToDrawScreen + pxScreenWidthAtScreenPlane / 2 - 10, yMargin, sensorWidthToDrawScreen + pxScreenWidthAtScreenPlane / 2 - 10, yMargin + pxpopout);
-                            GetArrowTip(sensorWidthToDrawScreen + pxScreenWidthAtScreenPlane / 2 - 10, yMargin, myArrow.Up, ref arrowPoints);
+                            int pxpopout = Calculations.toDistanceInPixels(popOut, pxReference, referenceInMeters);
+                            e.Graphics.DrawLine(new Pen(Color.Blue), pxCenterX + pxScreenWidthAtScreenPlane / 2 - 10, yMargin, pxCenterX + pxScreenWidthAtScreenPlane / 2 - 10, yMargin + pxpopout);
+                            GetArrowTip(pxCenterX + pxScreenWidthAtScreenPlane / 2 - 10, yMargin, myArrow.Up, ref arrowPoints);
                             e.Graphics.FillPolygon(new SolidBrush(Color.Blue), arrowPoints);
-                            GetArrowTip(sensorWidthToDrawScreen + pxScreenWidthAtScreenPlane / 2 - 10, yMargin + pxpopout, myArrow.Down, ref arrowPoints);
+                            GetArrowTip(pxCenterX + pxScreenWidthAtScreenPlane / 2 - 10, yMargin + pxpopout, myArrow.Down, ref arrowPoints);
                             e.Graphics.FillPolygon(new SolidBrush(Color.Blue), arrowPoints);
-                            e.Graphics.DrawString(popOut.ToString("0.00")+"m\nPop-out distance: ", new System.Drawing.Font("Arial", 8), new SolidBrush(Color.Blue), sensorWidthToDrawScreen + pxScreenWidthAtScreenPlane / 2 - 10, yMargin + 25, new StringFormat(StringFormatFlags.DirectionVertical));
+                            e.Graphics.DrawString(popOut.ToString("0.00")+"m\nPop-out distance: ", new System.Drawing.Font("Arial", 8), new SolidBrush(Color.Blue), pxCenterX + pxScreenWidthAtScreenPlane / 2 - 10, yMargin + 25, new StringFormat(StringFormatFlags.DirectionVertical));
                         }
                     }
                 }
@@ -162,28 +162,28 @@ namespace StereoBrain
 
             private void DrawCameras(System.Windows.Forms.PaintEventArgs e, int yDistance, int camerasInteraxialInPx, double interaxialInMm, int offset)
             {
-                int sensorWidthToDrawScreen = pictureBoxScreenDiagram.Size.Width / 2;
+                int pxCenterX = pictureBoxScreenDiagram.Size.Width / 2;
                 System.Drawing.Image cam = Properties.Resources.cameraSym;
                 // The camera image is 14 px wide, so -7 centres it on each end of the interaxial
                 // bar; offset shifts the whole rig sideways.
-                e.Graphics.DrawImage(cam, sensorWidthToDrawScreen - camerasInteraxialInPx / 2-7+offset, yDistance + yMargin - 4, 14, 24);
-                e.Graphics.DrawImage(cam, sensorWidthToDrawScreen + camerasInteraxialInPx / 2-7+offset, yDistance + yMargin - 4, 14, 24);
+                e.Graphics.DrawImage(cam, pxCenterX - camerasInteraxialInPx / 2-7+offset, yDistance + yMargin - 4, 14, 24);
+                e.Graphics.DrawImage(cam, pxCenterX + camerasInteraxialInPx / 2-7+offset, yDistance + yMargin - 4, 14, 24);
                 cam.Dispose();
-                e.Graphics.DrawLine(new Pen(Color.Black), sensorWidthToDrawScreen - camerasInteraxialInPx / 2+offset, yMargin + yDistance, sensorWidthToDrawScreen + camerasInteraxialInPx / 2+offset, yMargin + yDistance);
+                e.Graphics.DrawLine(new Pen(Color.Black), pxCenterX - camerasInteraxialInPx / 2+offset, yMargin + yDistance, pxCenterX + camerasInteraxialInPx / 2+offset, yMargin + yDistance);
 
-                    string interaxialInMM;
+                    string interaxialText;
                     // Only the sign of interaxialInMm is used: a negative value hides the label,
                     // and the text itself comes from the scenario's formatted string for the
                     // active tab.
                     if (interaxialInMm >= 0)
                     {
                         if (tabControlCalculate.SelectedTab == tabInteraxial)
-                            interaxialInMM = scenario.interaxial.formattedCalculatedIA;
+                            interaxialText = scenario.interaxial.formattedCalculatedIA;
                         else                            
-                            interaxialInMM = scenario.parallax.formattedDesiredIA;
+                            interaxialText = scenario.parallax.formattedDesiredIA;
 
-                        e.Graphics.DrawString("Interaxial dist:",new System.Drawing.Font("Arial",8), new SolidBrush(Color.Black), sensorWidthToDrawScreen - camerasInteraxialInPx / 2+offset, yMargin + yDistance + 18);
-                        e.Graphics.DrawString(interaxialInMM, new System.Drawing.Font("Arial", 8), new SolidBrush(Color.Black), sensorWidthToDrawScreen - camerasInteraxialInPx / 2+offset, yMargin + yDistance + 18 + 12);
+                        e.Graphics.DrawString("Interaxial dist:",new System.Drawing.Font("Arial",8), new SolidBrush(Color.Black), pxCenterX - camerasInteraxialInPx / 2+offset, yMargin + yDistance + 18);
+                        e.Graphics.DrawString(interaxialText, new System.Drawing.Font("Arial", 8), new SolidBrush(Color.Black), pxCenterX - camerasInteraxialInPx / 2+offset, yMargin + yDistance + 18 + 12);
                     }
             }
 
