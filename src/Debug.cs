@@ -12,13 +12,13 @@ namespace StereoBrain
             {
                 try
                 {
-                    if (!Directory.Exists("StereoBrainFiles/debugLogs/"))
+                    if (!Directory.Exists(Calculations.PATH_DEBUG))
                     {
-                        Directory.CreateDirectory("StereoBrainFiles/debugLogs/");
+                        Directory.CreateDirectory(Calculations.PATH_DEBUG);
                     }
                     // StreamWriter with a path overwrites a file of the same name. Lines are
                     // buffered and reach disk only when the buffer fills or CloseStream flushes.
-                    debugFile = new StreamWriter("StereoBrainFiles/debugLogs/" + DateTime.Now.ToString("yyMMdd_HHmm") + "debug.log");
+                    debugFile = new StreamWriter(Calculations.PATH_DEBUG + DateTime.Now.ToString("yyMMdd_HHmm") + Calculations.PATH_DEBUG_FILENAME);
                     debugFile.WriteLine(DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss") + "- Debug Log Open -");
                 }
                 catch (Exception ex) { 
@@ -33,15 +33,15 @@ namespace StereoBrain
             {
                 try
                 {
-                    string[] files = System.IO.Directory.GetFiles("StereoBrainFiles/debugLogs/");
+                    string[] files = System.IO.Directory.GetFiles(Calculations.PATH_DEBUG);
                     // Oldest first, by the date and time in the names, as Windows lists them.
                     Array.Sort(files);
                     // Keeps the last two entries GetFiles returns, which include the log just
                     // opened; e.g. five files means the first three are deleted. An exception on
                     // any file, such as the open log, stops the loop and leaves the rest.
-                    if (files.Length > 2)
+                    if (files.Length > Calculations.DEBUG_MAX_FILES)
                     {
-                        for (int i = 0; i < files.Length - 2; i++)
+                        for (int i = 0; i < files.Length - Calculations.DEBUG_MAX_FILES; i++)
                         {
                             System.IO.File.Delete(files[i]);
                         }

@@ -33,15 +33,15 @@ namespace StereoBrain
 			{
 				case "mm":
 					scenario.parallax.desiredInteraxialDist = (double) numDesiredInteraxial.Value;
-					scenario.parallax.formattedDesiredIA = numDesiredInteraxial.Value.ToString("0") + "mm";
+					scenario.parallax.formattedDesiredIA = numDesiredInteraxial.Value.ToString(Calculations.FORMAT_NODECIMAL) + "mm";
 					break;
 				case "m":
 					scenario.parallax.desiredInteraxialDist = (double) numDesiredInteraxial.Value*1000;
-					scenario.parallax.formattedDesiredIA = numDesiredInteraxial.Value.ToString("0.00") + "m";
+					scenario.parallax.formattedDesiredIA = numDesiredInteraxial.Value.ToString(Calculations.FORMAT_TWODECIMALS) + "m";
 					break;
 				case "inches":
 					scenario.parallax.desiredInteraxialDist = (double) numDesiredInteraxial.Value*25.4;
-					scenario.parallax.formattedDesiredIA = numDesiredInteraxial.Value.ToString("0.00") + "\"";
+					scenario.parallax.formattedDesiredIA = numDesiredInteraxial.Value.ToString(Calculations.FORMAT_TWODECIMALS) + "\"";
 					break;
 			}
 			
@@ -84,15 +84,15 @@ namespace StereoBrain
 					switch (comboBoxUnits_calcIA.SelectedItem.ToString())
 					{
 						case "mm":
-							textBoxCalcInteraxial.Text = scenario.interaxial.calcInteraxialDistance.ToString("0");
+							textBoxCalcInteraxial.Text = scenario.interaxial.calcInteraxialDistance.ToString(Calculations.FORMAT_NODECIMAL);
 							scenario.interaxial.formattedCalculatedIA = textBoxCalcInteraxial.Text + "mm";
 							break;
 						case "m":
-							textBoxCalcInteraxial.Text = (scenario.interaxial.calcInteraxialDistance/1000).ToString("0.00");
+							textBoxCalcInteraxial.Text = (scenario.interaxial.calcInteraxialDistance/1000).ToString(Calculations.FORMAT_TWODECIMALS);
 							scenario.interaxial.formattedCalculatedIA = textBoxCalcInteraxial.Text + "m";
 							break;
 						case "inches":
-							textBoxCalcInteraxial.Text = (scenario.interaxial.calcInteraxialDistance/25.4).ToString("0.00");
+							textBoxCalcInteraxial.Text = (scenario.interaxial.calcInteraxialDistance/25.4).ToString(Calculations.FORMAT_TWODECIMALS);
 							scenario.interaxial.formattedCalculatedIA = textBoxCalcInteraxial.Text + "\"";
 							break;
 					}
@@ -282,7 +282,7 @@ namespace StereoBrain
 			{
 				// With "zero to infinity" on the parallax tab, 1e+31 stands in for an infinite
 				// zero-parallax distance. Any finite scene distance is negligible against it.
-				scenario.general.distZeroParallaxPointEffective = 1e+31;
+				scenario.general.distZeroParallaxPointEffective = Calculations.INF;
 			} 
 			else if (tabControlCalculate.SelectedTab == tabInteraxial)
 			{
@@ -300,7 +300,7 @@ namespace StereoBrain
 			{
 				// 1e+31 is used as an effectively infinite furthest distance. This is the same
 				// sentinel used for zero parallax.
-				scenario.general.distToFurthestObjectEffective = 1e+31;
+				scenario.general.distToFurthestObjectEffective = Calculations.INF;
 			} 
 			else 
 			{

@@ -51,7 +51,7 @@ namespace StereoBrain
                                                      yMargin,
                                                      pxCenterX + pxScreenWidthAtScreenPlane / 2,
                                                      yMargin);
-                    e.Graphics.DrawString("Screen Width:\n" + scenario.screening.screenWidth.ToString("0.00")+"m", new System.Drawing.Font("Arial", 8), new SolidBrush(Color.Gray), xMargin, 0);
+                    e.Graphics.DrawString("Screen Width:\n" + scenario.screening.screenWidth.ToString(Calculations.FORMAT_TWODECIMALS)+"m", new System.Drawing.Font("Arial", 8), new SolidBrush(Color.Gray), xMargin, 0);
 
                     // Draw viewer eyes:
                     int pxHalfInterocular = Calculations.toDistanceInPixels(scenario.screening.viewerInterocular / 2.0 / 1000.0, pxReference, referenceInMeters);
@@ -74,7 +74,7 @@ namespace StereoBrain
                     e.Graphics.FillPolygon(new SolidBrush(Color.Black), arrowPoints);
                     GetArrowTip(pxCenterX - pxScreenWidthAtScreenPlane / 2, yMargin + pxViewerDistance, myArrow.Down, ref arrowPoints);
                     e.Graphics.FillPolygon(new SolidBrush(Color.Black), arrowPoints);   
-                    e.Graphics.DrawString("Viewer distance: " + scenario.screening.viewerDistanceInMeters.ToString("0.00") + "m", new System.Drawing.Font("Arial", 8), new SolidBrush(Color.Black), (pxCenterX - pxScreenWidthAtScreenPlane / 2) - xMargin, yMargin + 5, new StringFormat(StringFormatFlags.DirectionVertical));                    
+                    e.Graphics.DrawString("Viewer distance: " + scenario.screening.viewerDistanceInMeters.ToString(Calculations.FORMAT_TWODECIMALS) + "m", new System.Drawing.Font("Arial", 8), new SolidBrush(Color.Black), (pxCenterX - pxScreenWidthAtScreenPlane / 2) - xMargin, yMargin + 5, new StringFormat(StringFormatFlags.DirectionVertical));                    
 
                     // Draw View FOV:
                     e.Graphics.DrawLine(new Pen(Color.Gray), pxCenterX - pxScreenWidthAtScreenPlane / 2, yMargin, pxCenterX, yMargin + pxViewerDistance);
@@ -87,7 +87,7 @@ namespace StereoBrain
                     // centres the arc, e.g. a 30° FOV sweeps from 255° to 285°.
                     float fovStartDegree = 270f - (float)scenario.screening.viewerFOV / 2f;
                     e.Graphics.DrawArc(new Pen(Color.Gray), fovRect, fovStartDegree, ((float)scenario.screening.viewerFOV));
-                    e.Graphics.DrawString("Screen FOV:\n" + scenario.screening.viewerFOV.ToString("0.0") + "°",
+                    e.Graphics.DrawString("Screen FOV:\n" + scenario.screening.viewerFOV.ToString(Calculations.FORMAT_ONEDECIMAL) + "°",
                         new System.Drawing.Font("Arial", 8), new SolidBrush(Color.Gray), pxCenterX + pxHalfInterocular, pxViewerDistance);
                  
             
@@ -128,7 +128,7 @@ namespace StereoBrain
                             // same side.
                             e.Graphics.DrawLine(myPen, pxCenterX - pxposParallax / 2, yMargin, pxCenterX - pxHalfInterocular, yMargin + pxViewerDistance);    // Left Eye                        
                             e.Graphics.DrawLine(myPen, pxCenterX + pxposParallax / 2, yMargin, pxCenterX + pxHalfInterocular, yMargin + pxViewerDistance);   // Right Eye                        
-                            e.Graphics.DrawString("Pos Parallax:\n" + posParallax.ToString("0.0") + "%", new System.Drawing.Font("Arial", 8), myPen.Brush, pxCenterX + pxposParallax / 2, 0);
+                            e.Graphics.DrawString("Pos Parallax:\n" + posParallax.ToString(Calculations.FORMAT_ONEDECIMAL) + "%", new System.Drawing.Font("Arial", 8), myPen.Brush, pxCenterX + pxposParallax / 2, 0);
                         }
                     }
 
@@ -141,7 +141,7 @@ namespace StereoBrain
                         // placing the point in front of the screen.
                         e.Graphics.DrawLine(new Pen(Color.Blue), pxCenterX - pxnegParallax / 2, yMargin + 1, pxCenterX + pxHalfInterocular, yMargin + pxViewerDistance);    // Right Eye                        
                         e.Graphics.DrawLine(new Pen(Color.Blue), pxCenterX + pxnegParallax / 2, yMargin + 1, pxCenterX - pxHalfInterocular, yMargin + pxViewerDistance);   // Left Eye
-                        e.Graphics.DrawString("Neg Parallax:\n" + negParallax.ToString("0.0") + "%",
+                        e.Graphics.DrawString("Neg Parallax:\n" + negParallax.ToString(Calculations.FORMAT_ONEDECIMAL) + "%",
                             new System.Drawing.Font("Arial", 8), new SolidBrush(Color.Blue), pxCenterX + pxnegParallax / 2, yMargin + 2);
 
                         // Zero pop-out still draws a zero-length arrow; only negative values are
@@ -154,7 +154,7 @@ namespace StereoBrain
                             e.Graphics.FillPolygon(new SolidBrush(Color.Blue), arrowPoints);
                             GetArrowTip(pxCenterX + pxScreenWidthAtScreenPlane / 2 - 10, yMargin + pxpopout, myArrow.Down, ref arrowPoints);
                             e.Graphics.FillPolygon(new SolidBrush(Color.Blue), arrowPoints);
-                            e.Graphics.DrawString(popOut.ToString("0.00")+"m\nPop-out distance: ", new System.Drawing.Font("Arial", 8), new SolidBrush(Color.Blue), pxCenterX + pxScreenWidthAtScreenPlane / 2 - 10, yMargin + 25, new StringFormat(StringFormatFlags.DirectionVertical));
+                            e.Graphics.DrawString(popOut.ToString(Calculations.FORMAT_TWODECIMALS)+"m\nPop-out distance: ", new System.Drawing.Font("Arial", 8), new SolidBrush(Color.Blue), pxCenterX + pxScreenWidthAtScreenPlane / 2 - 10, yMargin + 25, new StringFormat(StringFormatFlags.DirectionVertical));
                         }
                     }
                 }
@@ -257,10 +257,10 @@ namespace StereoBrain
                 // Relative paths resolve against the current working directory, not the
                 // executable's folder. Starting a file path opens it with the application
                 // associated with its type.
-                if (Directory.Exists("StereoBrainFiles/help/") && System.IO.File.Exists("StereoBrainFiles/help/StereoBrainMain.html"))
+                if (Directory.Exists(Calculations.PATH_HELP) && System.IO.File.Exists(Calculations.PATH_HELP + Calculations.PATH_HELP_FILENAME))
                 {
                     System.Diagnostics.Process htmlHelp = new System.Diagnostics.Process();
-                    htmlHelp.StartInfo.FileName = "StereoBrainFiles/help/StereoBrainMain.html";
+                    htmlHelp.StartInfo.FileName = Calculations.PATH_HELP + Calculations.PATH_HELP_FILENAME;
                     ForDesktop(htmlHelp.StartInfo);
                     htmlHelp.Start();
                 }
@@ -301,10 +301,10 @@ namespace StereoBrain
 
             private void editPresetsToolStripMenuItem_Click(object sender, EventArgs e)
             {
-                if (Directory.Exists("StereoBrainFiles/configFiles/") && System.IO.File.Exists("StereoBrainFiles/configFiles/SensorTypesAndPresets.csv"))
+                if (Directory.Exists(Calculations.PATH_CONFIG) && System.IO.File.Exists(Calculations.PATH_CONFIG + Calculations.PATH_CONFIG_FILENAME))
                 {
                     System.Diagnostics.Process configPresetsFile = new System.Diagnostics.Process();
-                    configPresetsFile.StartInfo.FileName = "StereoBrainFiles/configFiles/SensorTypesAndPresets.csv";
+                    configPresetsFile.StartInfo.FileName = Calculations.PATH_CONFIG + Calculations.PATH_CONFIG_FILENAME;
                     ForDesktop(configPresetsFile.StartInfo);
                     configPresetsFile.Start();
                 }

@@ -229,14 +229,14 @@ namespace StereoBrain
             scenario.focalLength.FOVhorizontal = Calculations.CalculateFOV(scenario.camera.sensorWidth, scenario.focalLength.FL);
             scenario.focalLength.FOVvertical = Calculations.CalculateFOV(scenario.camera.sensorHeight, scenario.focalLength.FL);
             scenario.focalLength.FOVdiagonal = Calculations.CalculateFOV(Calculations.CalculateDiagonal(scenario.camera.sensorWidth, scenario.camera.sensorHeight), scenario.focalLength.FL);
-            textBoxHorizFOV.Text = scenario.focalLength.FOVhorizontal.ToString("0.0");
-            textBoxVertFOV.Text = scenario.focalLength.FOVvertical.ToString("0.0");
-            textBoxDiagFOV.Text = scenario.focalLength.FOVdiagonal.ToString("0.0");
+            textBoxHorizFOV.Text = scenario.focalLength.FOVhorizontal.ToString(Calculations.FORMAT_ONEDECIMAL);
+            textBoxVertFOV.Text = scenario.focalLength.FOVvertical.ToString(Calculations.FORMAT_ONEDECIMAL);
+            textBoxDiagFOV.Text = scenario.focalLength.FOVdiagonal.ToString(Calculations.FORMAT_ONEDECIMAL);
             //calculate Equivalence with 35mm film
-            scenario.focalLength.equivFL35mmStill = Calculations.CalculateFocalLength(36.0, scenario.focalLength.FOVhorizontal);
-            textBoxEquivFLStill.Text = scenario.focalLength.equivFL35mmStill.ToString("0.0");
-            scenario.focalLength.equivFL35mmMotion = Calculations.CalculateFocalLength(21.95, scenario.focalLength.FOVhorizontal);
-            textBoxEquivFLMotion.Text = scenario.focalLength.equivFL35mmMotion.ToString("0.0");
+            scenario.focalLength.equivFL35mmStill = Calculations.CalculateFocalLength(Calculations.WIDTH35MM_STILL, scenario.focalLength.FOVhorizontal);
+            textBoxEquivFLStill.Text = scenario.focalLength.equivFL35mmStill.ToString(Calculations.FORMAT_ONEDECIMAL);
+            scenario.focalLength.equivFL35mmMotion = Calculations.CalculateFocalLength(Calculations.WIDTH35MM_MOTION, scenario.focalLength.FOVhorizontal);
+            textBoxEquivFLMotion.Text = scenario.focalLength.equivFL35mmMotion.ToString(Calculations.FORMAT_ONEDECIMAL);
             // Parallax results are recomputed last because the interaxial and parallax formulas
             // use the FOV values just stored.
             parallaxParametersResults(this, EventArgs.Empty);
@@ -484,7 +484,7 @@ namespace StereoBrain
 
         private void refreshResults()
         {
-            textBoxViewerFOV.Text = scenario.screening.viewerFOV.ToString("0.0");
+            textBoxViewerFOV.Text = scenario.screening.viewerFOV.ToString(Calculations.FORMAT_ONEDECIMAL);
             double viewerEyeAngle;
             // Each tab shows its own set of results in some of the same text boxes, so only the
             // active tab's values are written.
@@ -504,18 +504,18 @@ namespace StereoBrain
                 }
                 if (scenario.interaxial.calcFrameHeightAtConv > 0)
                 {
-                    HeightOfFrameAtConvLabel.Text = scenario.interaxial.calcFrameHeightAtConv.ToString("0.00");
+                    HeightOfFrameAtConvLabel.Text = scenario.interaxial.calcFrameHeightAtConv.ToString(Calculations.FORMAT_TWODECIMALS);
                 }
                 else
                 {
                     HeightOfFrameAtConvLabel.Text = " - ";
                 }
 
-                textBoxPosParallaxInMilim.Text = (scenario.screening.desiredPosParallaxInMeters_IA*1000).ToString("0");
+                textBoxPosParallaxInMilim.Text = (scenario.screening.desiredPosParallaxInMeters_IA*1000).ToString(Calculations.FORMAT_NODECIMAL);
                 if (scenario.screening.negParallaxInMeters_IA > 0)
                 {
-                    textBoxNegativeParallax.Text = scenario.interaxial.negParallaxPercent.ToString("0.0");
-                    textBoxNegParallaxInMilim.Text = (scenario.screening.negParallaxInMeters_IA * 1000).ToString("0");
+                    textBoxNegativeParallax.Text = scenario.interaxial.negParallaxPercent.ToString(Calculations.FORMAT_ONEDECIMAL);
+                    textBoxNegParallaxInMilim.Text = (scenario.screening.negParallaxInMeters_IA * 1000).ToString(Calculations.FORMAT_NODECIMAL);
 
                 }
                 else
@@ -525,7 +525,7 @@ namespace StereoBrain
                 }
                 if (scenario.screening.maxPopOut_IA >= 0)
                 {
-                    textBoxPopOut.Text = (scenario.screening.maxPopOut_IA * 1000).ToString("0");
+                    textBoxPopOut.Text = (scenario.screening.maxPopOut_IA * 1000).ToString(Calculations.FORMAT_NODECIMAL);
                 }
                 else
                 { 
@@ -544,8 +544,8 @@ namespace StereoBrain
                 }
                 if (scenario.parallax.calcPosParallax > 0)
                 {
-                    textBoxCalcMaxPosParallax.Text = scenario.parallax.calcPosParallax.ToString("0.0");
-                    textBoxPosParallaxInMilim.Text = (scenario.screening.calPosParallaxInMeters_P * 1000).ToString("0");
+                    textBoxCalcMaxPosParallax.Text = scenario.parallax.calcPosParallax.ToString(Calculations.FORMAT_ONEDECIMAL);
+                    textBoxPosParallaxInMilim.Text = (scenario.screening.calPosParallaxInMeters_P * 1000).ToString(Calculations.FORMAT_NODECIMAL);
                     ShowOrHideParallaxWarning();
                 }
                 else
@@ -563,8 +563,8 @@ namespace StereoBrain
 
                 if (scenario.parallax.calcNegParallax > 0)
                 {
-                    textBoxCalcMaxNegParallax.Text = scenario.parallax.calcNegParallax.ToString("0.0");
-                    textBoxNegParallaxInMilim.Text = (scenario.screening.calNegParallaxInMeters_P * 1000).ToString("0");
+                    textBoxCalcMaxNegParallax.Text = scenario.parallax.calcNegParallax.ToString(Calculations.FORMAT_ONEDECIMAL);
+                    textBoxNegParallaxInMilim.Text = (scenario.screening.calNegParallaxInMeters_P * 1000).ToString(Calculations.FORMAT_NODECIMAL);
                     ShowOrHideParallaxWarning();
                 }
                 else
@@ -574,7 +574,7 @@ namespace StereoBrain
                 }
                 if (scenario.screening.maxPopOut_P >= 0)
                 {
-                    textBoxPopOut.Text = (scenario.screening.maxPopOut_P * 1000).ToString("0");
+                    textBoxPopOut.Text = (scenario.screening.maxPopOut_P * 1000).ToString(Calculations.FORMAT_NODECIMAL);
                 }
                 else
                 {
@@ -582,7 +582,7 @@ namespace StereoBrain
                 }
             }
 
-            textBoxViewerEyeAngle.Text = viewerEyeAngle.ToString("0.0");
+            textBoxViewerEyeAngle.Text = viewerEyeAngle.ToString(Calculations.FORMAT_ONEDECIMAL);
 
             // Up to 0.05 counts as convergent. Above that, values below 2.0 are "Slightly
             // Divergent" and 2.0 or more are "Divergent".
