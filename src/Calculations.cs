@@ -78,9 +78,7 @@ namespace StereoBrain
         //Calculates the Focal Length
         public static double CalculateFocalLength(double sensorSize, double FOV)
         {
-            double result = sensorSize / (2 * Math.Tan((FOV / 2 * Math.PI / 180)));
-
-            return result;
+            return sensorSize / (2 * Math.Tan((FOV / 2 * Math.PI / 180)));
         }//EndCalculateFocalLength
 
         //Calculates the sensors diagonal in mm
@@ -250,9 +248,7 @@ namespace StereoBrain
             //Vertical distance at distance is calculated by using trigonometry at half the fov 
             //and then multiplying this distance by 2.
             double heightAtDistance = Math.Tan(vRad) * distance;
-
-            double scaleMult =  heightAtDistance * 2;
-            return scaleMult;        
+            return heightAtDistance * 2;
         }//EndCalculateFrameHeightAtDistance
 
 

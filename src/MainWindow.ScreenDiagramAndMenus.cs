@@ -353,9 +353,6 @@ namespace StereoBrain
                         interaxialCalculated = scenario.interaxial.calcInteraxialDistance / 1000;
                     else
                         interaxialCalculated = scenario.parallax.desiredInteraxialDist / 1000;
-
-                    bool farSetToInf = scenario.general.farSetToInf;
-                    bool zeroSetToInf = scenario.parallax.zeroParallaxSetToInf;
                     double aspectRatio = scenario.camera.sensorWidth / scenario.camera.sensorHeight;
 
                     view3D.refreshParameters(
@@ -388,8 +385,7 @@ namespace StereoBrain
                 if (myDialog.ShowDialog() == DialogResult.OK)
                 {
                     Serializer mySerializer = new Serializer(this);
-                    Scenario tempScenario;
-                    tempScenario = mySerializer.DeserializeObject(myDialog.FileName);
+                    Scenario tempScenario = mySerializer.DeserializeObject(myDialog.FileName);
                     // A null result leaves the current scenario untouched; otherwise the new one
                     // is loaded and everything is recalculated from it.
                     if (tempScenario != null)

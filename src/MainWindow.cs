@@ -459,11 +459,9 @@ namespace StereoBrain
                 scenario.interaxial.negParallaxPercent = 0;
             }
             
-            double posP =Calculations.CalculateOnScreenParallax(scenario.parallax.desiredInteraxialDist, scenario.general.distToFurthestObjectEffective, scenario.general.distZeroParallaxPointEffective, scenario.focalLength.FOVhorizontal);
-            scenario.parallax.calcPosParallax = posP;
+            scenario.parallax.calcPosParallax = Calculations.CalculateOnScreenParallax(scenario.parallax.desiredInteraxialDist, scenario.general.distToFurthestObjectEffective, scenario.general.distZeroParallaxPointEffective, scenario.focalLength.FOVhorizontal);
             
-            double negP=Calculations.CalculateOnScreenParallax(scenario.parallax.desiredInteraxialDist, scenario.general.distToNearestObjectEffective, scenario.general.distZeroParallaxPointEffective, scenario.focalLength.FOVhorizontal);
-            scenario.parallax.calcNegParallax = negP;
+            scenario.parallax.calcNegParallax = Calculations.CalculateOnScreenParallax(scenario.parallax.desiredInteraxialDist, scenario.general.distToNearestObjectEffective, scenario.general.distZeroParallaxPointEffective, scenario.focalLength.FOVhorizontal);
 
             // Percent of screen width becomes metres. For example, 2% on a 10 m screen gives 0.2
             // m.
@@ -636,7 +634,7 @@ namespace StereoBrain
 
         private void trackBarZeroParallax_IA_Scroll(object sender, EventArgs e)
         {
-            numZeroParallax_IA.Value = (decimal)trackBarZeroParallax_IA.Value * trackBarProportion;
+            numZeroParallax_IA.Value = trackBarZeroParallax_IA.Value * trackBarProportion;
         }
 
         private void numZeroParallax_P_ValueChanged(object sender, EventArgs e)
@@ -651,13 +649,13 @@ namespace StereoBrain
 
         private void trackBarZeroParallax_P_Scroll(object sender, EventArgs e)
         {
-            numZeroParallax_P.Value = (decimal)trackBarZeroParallax_P.Value * trackBarProportion;
+            numZeroParallax_P.Value = trackBarZeroParallax_P.Value * trackBarProportion;
         }
 
         private void numFurthestObj_IA_ValueChanged(object sender, EventArgs e)
         {
             scenario.general.distToFurthestObject = (double)numFurthestObj_IA.Value;
-            trackBarFurthestObj_IA.Value = (int)((double)scenario.general.distToFurthestObject / (double)trackBarProportion);
+            trackBarFurthestObj_IA.Value = (int)(scenario.general.distToFurthestObject / (double)trackBarProportion);
             numFurthestObj_P.Value = numFurthestObj_IA.Value;
             parallaxParametersResults(this, EventArgs.Empty);
         }
@@ -665,7 +663,7 @@ namespace StereoBrain
         private void trackBarFurthestObj_IA_Scroll(object sender, EventArgs e)
         {
             // A scroll below the floor snaps both the box and the trackbar back to the minimum.
-            if ((decimal)trackBarFurthestObj_IA.Value >= numFurthestObj_IA.Minimum / trackBarProportion)
+            if (trackBarFurthestObj_IA.Value >= numFurthestObj_IA.Minimum / trackBarProportion)
             {
                 numFurthestObj_IA.Value = trackBarFurthestObj_IA.Value * trackBarProportion;
             }
@@ -684,7 +682,7 @@ namespace StereoBrain
 
         private void trackBarFurthestObj_P_Scroll(object sender, EventArgs e)
         {
-            if ((decimal)trackBarFurthestObj_P.Value >= numFurthestObj_P.Minimum / trackBarProportion)
+            if (trackBarFurthestObj_P.Value >= numFurthestObj_P.Minimum / trackBarProportion)
             {
                 numFurthestObj_P.Value = trackBarFurthestObj_P.Value * trackBarProportion;
             }
@@ -706,9 +704,9 @@ namespace StereoBrain
         private void trackBarNearestObj_IA_Scroll(object sender, EventArgs e)
         {
             // A scroll above the cap snaps both the box and the trackbar back to the maximum.
-            if ((decimal)trackBarNearestObj_IA.Value <= numNearestObj_IA.Maximum / trackBarProportion)
+            if (trackBarNearestObj_IA.Value <= numNearestObj_IA.Maximum / trackBarProportion)
             {
-                numNearestObj_IA.Value = (decimal)trackBarNearestObj_IA.Value * trackBarProportion;
+                numNearestObj_IA.Value = trackBarNearestObj_IA.Value * trackBarProportion;
             }
             else
             {
@@ -726,9 +724,9 @@ namespace StereoBrain
 
         private void trackBarNearestObj_P_Scroll(object sender, EventArgs e)
         {
-            if ((decimal)trackBarNearestObj_P.Value <= numNearestObj_P.Maximum / trackBarProportion)
+            if (trackBarNearestObj_P.Value <= numNearestObj_P.Maximum / trackBarProportion)
             {
-                numNearestObj_P.Value = (decimal)trackBarNearestObj_P.Value * trackBarProportion;
+                numNearestObj_P.Value = trackBarNearestObj_P.Value * trackBarProportion;
             }
             else
             {
@@ -747,7 +745,7 @@ namespace StereoBrain
             checkBoxInf_P.Checked = checkBoxInf_IA.Checked;
             // The scenario is reread from the box because disabling it leaves its value unchanged.
             scenario.general.distToFurthestObject = (double)numFurthestObj_IA.Value;
-            trackBarFurthestObj_IA.Value = (int)((double)scenario.general.distToFurthestObject / (double)trackBarProportion);
+            trackBarFurthestObj_IA.Value = (int)(scenario.general.distToFurthestObject / (double)trackBarProportion);
             parallaxParametersResults(this, EventArgs.Empty);
         }
 
@@ -768,7 +766,7 @@ namespace StereoBrain
             // The zero-parallax and nearest distances are reread from the P boxes before
             // recalculating.
             scenario.general.distZeroParallaxPoint = (double)numZeroParallax_P.Value;
-            trackBarZeroParallax_P.Value = (int)((double)scenario.general.distZeroParallaxPoint / (double)trackBarProportion);
+            trackBarZeroParallax_P.Value = (int)(scenario.general.distZeroParallaxPoint / (double)trackBarProportion);
             scenario.general.distToNearestObject = (double)numNearestObj_P.Value;
             parallaxParametersResults(this, EventArgs.Empty);
         }
@@ -802,7 +800,7 @@ namespace StereoBrain
 
         private void trackBarChosenDistance_Scroll(object sender, EventArgs e)
         {
-            numChosenDistance.Value = (decimal)trackBarChosenDistance.Value*trackBarProportion;
+            numChosenDistance.Value = trackBarChosenDistance.Value*trackBarProportion;
         }
     }
 }
